@@ -20,12 +20,12 @@ public class Program {
 	public static Menu_GUI Build(){
 		GameObject menu = new GameObject();
 		GameObject holder = new GameObject();
+		Menu_Main main = menu.AddComponent<Menu_Main>();
 		Menu_GUI gui = holder.AddComponent<Menu_GUI>();
 		bg = holder.AddComponent<GUITexture>();
 		scene = new List<GameObject> { menu, holder };
-		foreach(GameObject o in scene)
-			foreach(Component c in o.components)
-				Fill(c);
+		Fill(main);
+		Fill(gui);
 		gui.menu = menu;
 		gui.bg = bg;
 		Call("Start");
@@ -42,7 +42,7 @@ public class Program {
 	}
 
 	// As the scene and serializer would: a style, a blank texture named after its field, a skin.
-	static void Fill(Component c){
+	static void Fill(MonoBehaviour c){
 		foreach(FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)){
 			if(f.FieldType == typeof(GUIStyle))
 				f.SetValue(c, new GUIStyle { name = f.Name });
