@@ -115,7 +115,6 @@ public class Menu_GUI : MonoBehaviour {
 
 	public virtual void OnGUI(){
 
-		bool trues = true;
 		int time = PlayerPrefs.GetInt("time",0);
 		headingStyle.fontSize = (int)(SW*0.03f);
 		bodyStyle.fontSize = (int)(SW*0.02f);
@@ -169,13 +168,13 @@ public class Menu_GUI : MonoBehaviour {
 			auto = GUI.Toggle(new Rect( SW*0.4f , SH*0.42f ,SW*0.04f , SH*0.06f ) , auto ,"",autoStyle  );
 			// These two blocks keep exactly one of auto and manual true. Clicking an already
 			// selected toggle cannot clear both.
-			if(auto == trues)
+			if(auto)
 				manual = !auto;
 			else
 				manual = true;
 
 			manual = GUI.Toggle(new Rect(SW*0.7f , SH*0.42f ,SW*0.04f , SH*0.06f ) , manual ,"",manualStyle   );
-			if(manual == trues)
+			if(manual)
 				auto = !manual;
 			else
 				auto = true;
@@ -192,13 +191,13 @@ public class Menu_GUI : MonoBehaviour {
 			GUI.Button (new Rect(SW*0.42f , SH*0.64f    ,SW*0.2f , SH*0.1f),"SENSOR SENSITIVITY",headingStyle);
 			steer = GUI.Toggle(new Rect( SW*0.4f , SH*0.58f ,SW*0.04f , SH*0.06f ) , steer ,"",autoStyle  );
 			// The same rule keeps exactly one of steer and accel true.
-			if(steer == trues)
+			if(steer)
 				accel = !steer;
 			else
 				accel = true;
 
 			accel = GUI.Toggle(new Rect(SW*0.7f , SH*0.58f ,SW*0.04f , SH*0.06f ) , accel ,"",manualStyle   );
-			if(accel == trues)
+			if(accel)
 				steer = !accel;
 			else
 				steer = true;
