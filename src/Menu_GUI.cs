@@ -106,7 +106,7 @@ public class Menu_GUI : MonoBehaviour {
 
 	public virtual object setTimeFormate(float time){
 		// Values up to 9 get a leading zero, so 7 becomes "07".
-		return ( time <=9) ? ("0" + (time)) : (object)(time) ;
+		return ( time <=9) ? ("0" + time) : time ;
 	}
 	public virtual void setWidth(){
 		backstyle.fixedHeight = SH*0.04f;
